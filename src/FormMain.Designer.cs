@@ -1,3 +1,5 @@
+using WindControls;
+
 namespace AlteDor {
     partial class FormMain
     {

@@ -23,6 +23,7 @@ namespace AlteDor {
         public MouseMove mouseMove = new MouseMove();
         public MouseCursor mouseCursor = new MouseCursor();
         public MouseWheel mouseWheel = new MouseWheel();
+        public MouseDPI mouseDPI = new MouseDPI();
         private WindUSB.USBDeviceSet usbDeviceSet = new WindUSB.USBDeviceSet();
 
         public Bitmap backgroudBitmap;
@@ -61,6 +62,7 @@ namespace AlteDor {
         public void LoadMultiLanguage() {
             wButton_setting.Text = Language.GetString("FormMain_wButton_setting", wButton_setting.Text);
             wButton_Engineer.Text = Language.GetString("FormMain_wButton_Engineer", wButton_Engineer.Text);
+            application.LoadMultiLanguage();
 
         }
 
@@ -90,6 +92,7 @@ namespace AlteDor {
             mouseMove.SetParent(this);
             mouseCursor.SetParent(this);
             mouseWheel.SetParent(this);
+            mouseDPI.SetParent(this);
             appSetting.SetParent(this);
             application.SetParent(this);
         }
@@ -127,6 +130,7 @@ namespace AlteDor {
             mouseMove.clear();
             mouseCursor.clear();
             mouseWheel.clear();
+            mouseDPI.clear();
             application.clear();
             this.Invalidate();
         }
@@ -196,6 +200,8 @@ namespace AlteDor {
                 mouseMove.Show(e.X, e.Y);
                 mouseCursor.Show(e.X, e.Y);
             }
+
+            mouseDPI.Show(e.X);
 
             reportRateTimer.Stop();
             reportRateTimer.Start();
@@ -282,6 +288,7 @@ namespace AlteDor {
                 wButton_Engineer.Location = new Point(wButton_setting.Width + 18, 600);
             }
             mouseReportRate.UpdateLocation();
+            mouseDPI.SetParent(this);
             application.Update();
         }
 

@@ -91,7 +91,7 @@ namespace AlteDor
         /// The arc box is radius by radius, so each corner is a quarter of a circle of diameter
         /// radius: 60 gives corners of radius 30.
         /// </summary>
-        private GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
+        internal static GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
         {
             int diameter = radius;
             Rectangle arcRect = new Rectangle(rect.Location, new Size(diameter, diameter));
@@ -209,9 +209,10 @@ namespace AlteDor
 
         private void wButton_exit_Click(object sender, EventArgs e)
         {
-            // The form is hidden, not closed, so the same instance and its control states can be
-            // shown again.
-            this.Hide();
+            // Ending the dialog hides it without disposing, so the same instance and its control
+            // states can be shown again. Hide() would not end it cleanly under Mono: the main
+            // form's buttons stopped taking clicks afterwards.
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void FormSetting_MouseDown(object sender, MouseEventArgs e)

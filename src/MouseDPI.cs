@@ -32,7 +32,7 @@ namespace AlteDor {
         public void SetParent(FormMain parent) {
             this.parent = parent;
             // Centres a field 10 digits of 60 px wide. For a 1374 x 651 form: X = (1374 - 600) / 2
-            // = 387, Y = (651 - 96) / 2 = 277. Computed only here.
+            // = 387, Y = (651 - 96) / 2 = 277. FormMain hands the form again after each resize.
             textRect.X = (parent.Width - textRect.Width * DPI_VALUE_TEXT_LENGTH) / 2;
             textRect.Y = (parent.Height - textRect.Height) / 2;
         }
@@ -49,6 +49,9 @@ namespace AlteDor {
             }
 
             currentDPIValue += moveX - lastPostionX;
+            if (currentDPIValue != lastDPIValue || lastDPIValueText.Length == 0) {
+                ShowDPIValue();
+            }
 
             // Within 100 px of the right edge the pointer is moved to the left edge. The lock
             // skips the next sample so the warp is not counted as travel.
@@ -58,6 +61,21 @@ namespace AlteDor {
             }
 
             lastPostionX = moveX;
+        }
+
+        /// <summary>
+        /// Erases the last text in the field (DPI_VALUE_TEXT_LENGTH digits of textRect.Width each)
+        /// and draws the current count there.
+        /// </summary>
+        void ShowDPIValue() {
+            Rectangle field = new Rectangle(textRect.X, textRect.Y, textRect.Width * DPI_VALUE_TEXT_LENGTH, textRect.Height);
+            if (lastDPIValueText.Length > 0) {
+                parent.backgroundGraphics.FillRectangle(parent.backgroundBrush, field);
+            }
+            lastDPIValue = currentDPIValue;
+            lastDPIValueText = currentDPIValue.ToString();
+            parent.backgroundGraphics.DrawString(lastDPIValueText, dpiFont, dpiBrush, field);
+            parent.Invalidate(field);
         }
 
         public void SetLock(bool locker) { lockOneTime = locker; }
