@@ -39,9 +39,14 @@ namespace AlteDor {
 
         bool keyDownPending = false;
 
+        // The designer's size, for leaving full screen: Mono forgets the size to restore when Load
+        // maximizes the window before it is shown.
+        public Size normalSize;
+
         public FormMain()
         {
             InitializeComponent();
+            normalSize = Size;
             // The form only paints the background bitmap, so double buffering keeps full-window
             // redraws from flickering.
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);

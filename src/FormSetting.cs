@@ -317,6 +317,7 @@ namespace AlteDor
             {
                 parent.FormBorderStyle = FormBorderStyle.FixedDialog;
                 parent.WindowState = FormWindowState.Normal;
+                parent.Size = parent.normalSize;
             }
            
         }

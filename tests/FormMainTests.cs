@@ -115,6 +115,9 @@ namespace AlteDor.Tests {
             TestForm.Pump(() => Number(form.mouseReportRate, "reportRate") == 0);
             Assert.Equal(0, Number(form.mouseReportRate, "reportRate"));
             Assert.Equal("0 Hz", Text(form.mouseReportRate, "normalLabel"));
+            // the next move starts a new spell
+            form.MoveTo(300, 200);
+            Assert.Equal(0, Number(form.mouseReportRate, "reportRate"));
         }
 
         [Fact]
@@ -212,7 +215,7 @@ namespace AlteDor.Tests {
         public void FullScreen_OffGivesAFramedWindowWithTheButtonsReplaced() {
             Check("checkBox_fullScreen", false);
             Assert.Equal(FormBorderStyle.FixedDialog, form.FormBorderStyle);
-            form.ClientSize = new Size(1374, 651);
+            Assert.Equal(form.normalSize, form.Size);
             Button engineer = form.Control<Button>(form, "wButton_Engineer");
             Assert.Equal(new Point(10, 600), form.Control<Button>(form, "wButton_setting").Location);
             Assert.Equal(new Point(engineer.Right + 8, 600), form.application.wButton_Pair.Location);
@@ -293,8 +296,9 @@ namespace AlteDor.Tests {
         public void Log_HasTheStartAndTheUnhandledError() {
             string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MouseTester.log");
             Assert.Contains("start", File.ReadAllText(log));
-            Application.OnThreadException(new InvalidOperationException("test error 19"));
-            Assert.Contains("test error 19", File.ReadAllText(log));
+            string error = "test error " + Guid.NewGuid();
+            Application.OnThreadException(new InvalidOperationException(error));
+            Assert.Contains(error, File.ReadAllText(log));
         }
     }
 }
