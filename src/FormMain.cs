@@ -110,6 +110,8 @@ namespace AlteDor {
         public void RePaint() {
 
             Bitmap oldBmp = backgroudBitmap;
+            Graphics oldGraphics = backgroundGraphics;
+            SolidBrush oldBrush = backgroundBrush;
             Bitmap newBmp = new Bitmap(this.Width, this.Height);
             backgroudBitmap = newBmp;
             backgroundBrush = new SolidBrush(this.BackColor);
@@ -120,6 +122,8 @@ namespace AlteDor {
             application.show();
             ShowBackgroundGrid();
 
+            if (oldGraphics != null) oldGraphics.Dispose();
+            if (oldBrush != null) oldBrush.Dispose();
             if (oldBmp != null) oldBmp.Dispose(); 
         }
          
@@ -144,7 +148,8 @@ namespace AlteDor {
              
             Pen pen = new Pen(Color.Gray, 1);
             // This brush replaces the pen's solid gray, so the lines draw at alpha 50.
-            pen.Brush = new SolidBrush(Color.FromArgb(50, Color.Gray));
+            SolidBrush gridBrush = new SolidBrush(Color.FromArgb(50, Color.Gray));
+            pen.Brush = gridBrush;
             pen.DashStyle = DashStyle.DashDot;
 
             const int gridWidth = 40;
@@ -159,6 +164,8 @@ namespace AlteDor {
             {
                 backgroundGraphics.DrawLine(pen, 0, i, this.Width, i);
             }
+            gridBrush.Dispose();
+            pen.Dispose();
         }
 
         /*程序加载和运行*/
@@ -380,6 +387,7 @@ namespace AlteDor {
         {
             var dlgAbout = new FormAbout();
             dlgAbout.ShowDialog();
+            dlgAbout.Dispose();
         }
 
     }

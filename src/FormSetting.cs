@@ -84,7 +84,10 @@ namespace AlteDor
             // The region is rebuilt on every paint, so it follows the form's current Width and
             // Height.
             FormPath = GetRoundedRectPath(baseRect, 60);
+            Region oldRegion = this.Region;
             this.Region = new Region(FormPath);
+            FormPath.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
 
         /// <summary>
