@@ -37,11 +37,11 @@ namespace AlteDor {
 
         public MouseButton()
         {
-            ButtonLabel[0] = new BackgroundLabel("L", buttonFont, releaseForeColor, BUTTON_START_X + 0, BUTTON_START_Y, 56, 72);
-            ButtonLabel[1] = new BackgroundLabel("M", buttonFont, releaseForeColor, BUTTON_START_X + 108, BUTTON_START_Y, 84, 72);
-            ButtonLabel[2] = new BackgroundLabel("R", buttonFont, releaseForeColor, BUTTON_START_X + 248, BUTTON_START_Y, 64, 72);
-            ButtonLabel[3] = new BackgroundLabel("4", buttonFont, releaseForeColor, BUTTON_START_X + 368, BUTTON_START_Y, 56, 72);
-            ButtonLabel[4] = new BackgroundLabel("5", buttonFont, releaseForeColor, BUTTON_START_X + 488, BUTTON_START_Y, 56, 72);
+            ButtonLabel[LEFT_BUTTON_ID] = new BackgroundLabel("L", buttonFont, releaseForeColor, BUTTON_START_X + 0, BUTTON_START_Y, 56, 72);
+            ButtonLabel[MIDDLE_BUTTON_ID] = new BackgroundLabel("M", buttonFont, releaseForeColor, BUTTON_START_X + 108, BUTTON_START_Y, 84, 72);
+            ButtonLabel[RIGHT_BUTTON_ID] = new BackgroundLabel("R", buttonFont, releaseForeColor, BUTTON_START_X + 248, BUTTON_START_Y, 64, 72);
+            ButtonLabel[XBUTTON1_BUTTON_ID] = new BackgroundLabel("4", buttonFont, releaseForeColor, BUTTON_START_X + 368, BUTTON_START_Y, 56, 72);
+            ButtonLabel[XBUTTON2_BUTTON_ID] = new BackgroundLabel("5", buttonFont, releaseForeColor, BUTTON_START_X + 488, BUTTON_START_Y, 56, 72);
 
             for (int i = 0; i < BUTTON_COUNT; i++)
             {
@@ -75,7 +75,7 @@ namespace AlteDor {
         /// </summary>
         static public int GetButtonsId(MouseButtons mouseButtons)
         {
-            int id = 0;
+            int id = LEFT_BUTTON_ID;
             switch (mouseButtons)
             {
                 case MouseButtons.Left: id = LEFT_BUTTON_ID; break;
@@ -134,12 +134,12 @@ namespace AlteDor {
         /// </summary>
         public Color GetColor(int mouseButtonState) {
 
-            Color color = foreColor[0];
-            if (CheckButtonState(mouseButtonState, MouseButtons.Left)) { color = foreColor[0]; }
-            else if (CheckButtonState(mouseButtonState, MouseButtons.Middle)) { color = foreColor[1]; }
-            else if (CheckButtonState(mouseButtonState, MouseButtons.Right)) { color = foreColor[2]; }
-            else if (CheckButtonState(mouseButtonState, MouseButtons.XButton1)) { color = foreColor[3]; }
-            else if (CheckButtonState(mouseButtonState, MouseButtons.XButton2)) { color = foreColor[4]; }
+            Color color = foreColor[LEFT_BUTTON_ID];
+            if (CheckButtonState(mouseButtonState, MouseButtons.Left)) { color = foreColor[LEFT_BUTTON_ID]; }
+            else if (CheckButtonState(mouseButtonState, MouseButtons.Middle)) { color = foreColor[MIDDLE_BUTTON_ID]; }
+            else if (CheckButtonState(mouseButtonState, MouseButtons.Right)) { color = foreColor[RIGHT_BUTTON_ID]; }
+            else if (CheckButtonState(mouseButtonState, MouseButtons.XButton1)) { color = foreColor[XBUTTON1_BUTTON_ID]; }
+            else if (CheckButtonState(mouseButtonState, MouseButtons.XButton2)) { color = foreColor[XBUTTON2_BUTTON_ID]; }
 
             return color;
         }
