@@ -112,8 +112,7 @@ namespace AlteDor {
             Bitmap oldBmp = backgroudBitmap;
             Graphics oldGraphics = backgroundGraphics;
             SolidBrush oldBrush = backgroundBrush;
-            Bitmap newBmp = new Bitmap(this.Width, this.Height);
-            backgroudBitmap = newBmp;
+            backgroudBitmap = new Bitmap(this.Width, this.Height);
             backgroundBrush = new SolidBrush(this.BackColor);
             backgroundGraphics = Graphics.FromImage(backgroudBitmap); 
             backgroundGraphics.SmoothingMode = SmoothingMode.AntiAlias;
