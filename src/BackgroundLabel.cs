@@ -14,9 +14,6 @@ namespace AlteDor {
         Color foreColor = Color.Black;
         Color backColor = Color.White;
 
-        public BackgroundLabel() {
-        }
-
         public BackgroundLabel(string text, Font font, Color foreColor, int x, int y, int width, int height) {
             this.text = text;
             this.font = font;

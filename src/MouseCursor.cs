@@ -5,8 +5,8 @@ namespace AlteDor {
     public class MouseCursor {
         FormMain parent;
 
-        BackgroundLabel cursorXLabel = new BackgroundLabel();
-        BackgroundLabel cursorYLabel = new BackgroundLabel();
+        BackgroundLabel cursorXLabel;
+        BackgroundLabel cursorYLabel;
 
 
         public MouseCursor() {
