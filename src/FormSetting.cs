@@ -242,7 +242,7 @@ namespace AlteDor
         private void LoadLanguageId()
         {
             string LanguageStr = RegistryStorage.OpenAfterStart();
-            if(StringHelper.IsIHexString(LanguageStr))
+            if(StringHelper.IsHexString(LanguageStr))
             {
                 // The index is stored as one hex digit (see "X1" below), so indices 0 to 2 read
                 // back as 0 to 2.
@@ -275,7 +275,7 @@ namespace AlteDor
                 string str_new_language_ID = comboBox_language.SelectedIndex.ToString("X1");
                 string str_Language_ID= RegistryStorage.OpenAfterStart();
                 //if  相同处理.
-                if(StringHelper.IsIHexString(str_Language_ID))
+                if(StringHelper.IsHexString(str_Language_ID))
                 {
                     // Texts reload only when the stored id differs, so re-selecting the current
                     // language does nothing.

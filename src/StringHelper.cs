@@ -7,7 +7,7 @@ namespace AlteDor {
         /// <summary>
         /// 非空且只含十六进制数字时为 true。
         /// </summary>
-        public static bool IsIHexString(string str) {
+        public static bool IsHexString(string str) {
             return !string.IsNullOrEmpty(str) && str.All(Uri.IsHexDigit);
         }
     }
