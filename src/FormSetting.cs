@@ -241,7 +241,7 @@ namespace AlteDor
         /// </summary>
         private void LoadLanguageId()
         {
-            string LanguageStr = RegistryStorage.OpenAfterStart();
+            string LanguageStr = RegistryStorage.ReadLanguageId();
             if(StringHelper.IsHexString(LanguageStr))
             {
                 // The index is stored as one hex digit (see "X1" below), so indices 0 to 2 read
@@ -273,7 +273,7 @@ namespace AlteDor
                 FormSetting.LanguageId = comboBox_language.SelectedIndex;
                 //旧的数据读取.
                 string str_new_language_ID = comboBox_language.SelectedIndex.ToString("X1");
-                string str_Language_ID= RegistryStorage.OpenAfterStart();
+                string str_Language_ID= RegistryStorage.ReadLanguageId();
                 //if  相同处理.
                 if(StringHelper.IsHexString(str_Language_ID))
                 {
@@ -282,7 +282,7 @@ namespace AlteDor
                     if (!str_new_language_ID.Equals(str_Language_ID))
                     {
                         //写入新的.
-                        RegistryStorage.SaveBeforeExit(str_new_language_ID);
+                        RegistryStorage.SaveLanguageId(str_new_language_ID);
                         //更新文本数据.
                         Language.Update();
                         LoadMultiLanguage();
@@ -297,7 +297,7 @@ namespace AlteDor
                 {
                     // When the stored value is not hex, the new id is written but texts are not
                     // reloaded.
-                    RegistryStorage.SaveBeforeExit(str_new_language_ID);
+                    RegistryStorage.SaveLanguageId(str_new_language_ID);
                 }
             }
         }

@@ -12,14 +12,14 @@ namespace AlteDor {
         /// <summary>
         /// 还没有保存过时返回空字符串。
         /// </summary>
-        public static string OpenAfterStart() {
+        public static string ReadLanguageId() {
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(KEY_PATH)) {
                 if (key == null) return "";
                 return key.GetValue(VALUE_NAME, "").ToString();
             }
         }
 
-        public static void SaveBeforeExit(string value) {
+        public static void SaveLanguageId(string value) {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_PATH)) {
                 key.SetValue(VALUE_NAME, value);
             }

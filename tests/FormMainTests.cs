@@ -223,7 +223,7 @@ namespace AlteDor.Tests {
 
         [Fact]
         public void Language_ChoiceChangesTheTextsAndIsRestoredAtTheNextStart() {
-            string stored = RegistryStorage.OpenAfterStart();
+            string stored = RegistryStorage.ReadLanguageId();
             try {
                 form.Control<ComboBox>(form.Setting, "comboBox_language").SelectedIndex = 1;
                 Assert.Equal("Settings", form.Control<Button>(form, "wButton_setting").Text);
@@ -239,7 +239,7 @@ namespace AlteDor.Tests {
                 Assert.Equal("自动跟踪", form.Control<CheckBox>(form.Setting, "checkBox_auto").Text);
             }
             finally {
-                RegistryStorage.SaveBeforeExit(stored);
+                RegistryStorage.SaveLanguageId(stored);
                 new FormSetting().Dispose();
                 Language.Update();
             }
