@@ -73,7 +73,7 @@ namespace AlteDor
             this.parent = parent;
         }
 
-        private void APPMode_Load(object sender, EventArgs e)
+        private void FormSetting_Load(object sender, EventArgs e)
         {
         }
 
@@ -115,7 +115,7 @@ namespace AlteDor
             path.CloseFigure();
             return path;
         }
-        private void APPMode_Paint(object sender, PaintEventArgs e)
+        private void FormSetting_Paint(object sender, PaintEventArgs e)
         {
             SetWindowRegion(e);
         }
@@ -575,8 +575,8 @@ namespace AlteDor
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "FormSetting";
             this.TopMost = true;
-            this.Load += new EventHandler(this.APPMode_Load);
-            this.Paint += new PaintEventHandler(this.APPMode_Paint);
+            this.Load += new EventHandler(this.FormSetting_Load);
+            this.Paint += new PaintEventHandler(this.FormSetting_Paint);
             this.MouseDown += new MouseEventHandler(this.FormSetting_MouseDown);
             this.MouseMove += new MouseEventHandler(this.FormSetting_MouseMove);
             this.groupBox1.ResumeLayout(false);
